@@ -1,11 +1,7 @@
 #region usings
 using System;
 using System.Collections.Generic;
-using Fenvalix.LanveRa.Core.DataAccessUnitOfWork;
 using Fenvalix.LanveRa.Core.DomainModel;
-using Fenvalix.LanveRa.Core.Validators;
-using Fenvalix.LanveRa.CoreUtilities;
-using Fenvalix.LanveRa.CoreHttp;
 using StructureMap;
 using log4net;
 using Lucene.Net.Index;
