@@ -36,7 +36,7 @@ namespace Fenvalix.Stubs
         }
 
         /// <summary>The PostgreSQL text of one T-SQL command of LINQ to SQL.</summary>
-        public static string Translate(string sql)
+        internal static string Translate(string sql)
         {
             sql = Regex.Replace(sql, @"\[([^\]]*)\]", "\"$1\"");
             sql = Regex.Replace(sql, @"^SELECT TOP \((\d+)\)(.*)$", "SELECT$2 LIMIT $1", RegexOptions.Singleline);
