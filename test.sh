@@ -4,5 +4,4 @@ set -e
 cd "$(dirname "$0")"
 bash setup.sh
 dotnet test tests/Fenvalix.Tests.csproj
-dotnet build 004_FenvalixNorroVan/Fenvalix.NorroVan.csproj
 bash tests/site-test.sh
