@@ -5,7 +5,14 @@ set -e
 cd "$(dirname "$0")"
 packages="mono-complete mono-fastcgi-server4 nginx postgresql curl"
 dpkg -s $packages >/dev/null 2>&1 || { apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $packages; }
-pg_ctlcluster 15 main status >/dev/null || pg_ctlcluster 15 main start
+if ! pg_isready -q; then
+    # A server killed without a shutdown leaves its lock files; their PID may since be another program's.
+    for lock in /var/lib/postgresql/15/main/postmaster.pid /var/run/postgresql/.s.PGSQL.5432.lock; do
+        [ -f $lock ] && [ "$(cat /proc/$(head -1 $lock)/comm 2>/dev/null)" != postgres ] && rm -f $lock
+    done
+    pg_ctlcluster 15 main start || true  # exits 2 when a server is already starting
+fi
+for i in $(seq 60); do pg_isready -q && break; sleep 1; done
 if [ -z "$(runuser -u postgres -- psql -tAc "SELECT 1 FROM pg_roles WHERE rolname = 'fenvalix'")" ]; then
     runuser -u postgres -- psql -c "CREATE ROLE fenvalix LOGIN PASSWORD 'fenvalix'" -c "CREATE DATABASE fenvalix OWNER fenvalix"
 fi
