@@ -6,9 +6,9 @@ cd "$(dirname "$0")"
 packages="mono-complete mono-fastcgi-server4 nginx postgresql curl"
 dpkg -s $packages >/dev/null 2>&1 || { apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $packages; }
 if ! pg_isready -q; then
-    # A server killed without a shutdown leaves its lock files; their PID may since be another program's.
+    # A server killed without a shutdown leaves its lock files; their PID may since be another program's, or a dead one not yet reaped.
     for lock in /var/lib/postgresql/15/main/postmaster.pid /var/run/postgresql/.s.PGSQL.5432.lock; do
-        [ -f $lock ] && [ "$(cat /proc/$(head -1 $lock)/comm 2>/dev/null)" != postgres ] && rm -f $lock
+        [ -f $lock ] && ! grep -qs '(postgres) [^Z]' /proc/$(head -1 $lock)/stat && rm -f $lock
     done
     pg_ctlcluster 15 main start || true  # exits 2 when a server is already starting
 fi
