@@ -18,5 +18,5 @@ if [ -z "$(runuser -u postgres -- psql -tAc "SELECT 1 FROM pg_roles WHERE rolnam
 fi
 export PGPASSWORD=fenvalix
 if [ -z "$(psql -h 127.0.0.1 -U fenvalix -tAc "SELECT 1 FROM pg_namespace WHERE nspname = 'dbo'" fenvalix)" ]; then
-    psql -h 127.0.0.1 -U fenvalix -v ON_ERROR_STOP=1 -f 002_FenvalixLanveRaCoreDomain/schema.sql fenvalix
+    psql -h 127.0.0.1 -U fenvalix -v ON_ERROR_STOP=1 -f Fenvalix.LanveRa.Core.Domain/schema.sql fenvalix
 fi

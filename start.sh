@@ -3,8 +3,8 @@
 set -e
 cd "$(dirname "$0")"
 bash setup.sh
-dotnet build 004_FenvalixNorroVan/Fenvalix.NorroVan.csproj
+dotnet build Fenvalix.NorroVan/Fenvalix.NorroVan.csproj
 mkdir -p .run
-fastcgi-mono-server4 /applications=/:"$PWD/004_FenvalixNorroVan/src" /socket=tcp:127.0.0.1:9000 &
+fastcgi-mono-server4 /applications=/:"$PWD/Fenvalix.NorroVan/src" /socket=tcp:127.0.0.1:9000 &
 trap "kill $!" EXIT
-nginx -p "$PWD" -e .run/error.log -c 004_FenvalixNorroVan/nginx.conf -g 'daemon off;'
+nginx -p "$PWD" -e .run/error.log -c Fenvalix.NorroVan/nginx.conf -g 'daemon off;'
